@@ -1,0 +1,9 @@
+namespace EvleLor.ManagerForms
+{
+    /// <summary>
+    /// Holds no members; campership data is carried by TroopInfo.
+    /// </summary>
+    class CampershipInfo
+    {
+    }
+}
