@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
@@ -22,11 +23,11 @@ namespace RalviRen
         /// Connection settings are only read by EstablishConnection, so changing any of them has no
         /// effect until that method runs again.
         /// </summary>
-        private static string host = "203.0.113.10";
-        private static int port = 3306;
+        private static string host = ConfigurationManager.AppSettings["DbHost"] ?? "203.0.113.10";
+        private static int port = Convert.ToInt32(ConfigurationManager.AppSettings["DbPort"] ?? "3306");
         private static string dbName = "calsatroo_oms";
-        private static string username = "YOUR_DB_USER";
-        private static string password = "YOUR_DB_PASSWORD";
+        private static string username = ConfigurationManager.AppSettings["DbUser"] ?? "YOUR_DB_USER";
+        private static string password = ConfigurationManager.AppSettings["DbPassword"] ?? "YOUR_DB_PASSWORD";
 
         /// <summary>
         /// Maps a season year to its database name. Unknown years throw KeyNotFoundException in
@@ -406,7 +407,7 @@ namespace RalviRen
 	    /// Writes the audit entry with null arguments stored as empty strings. Failures go to the
 	    /// console only, so they never interrupt the user.
 	    /// </summary>
-	    public static void PostToAuditLog(string username, string change, string type)
+	    public static void PostToAuditLog(string username, string type, string change)
         {
             MySqlCommand command = GetCommand("INSERT INTO AuditLog (Username, Type, `Change`) VALUES (@username, @type, @change)");
             command.Parameters.AddWithValue("@username", username ?? string.Empty);

@@ -112,6 +112,11 @@ namespace RalviRen
             wDoc.Tables[tableNdx].Cell(row, col).Range.Text = text;
         }
 
+        public static void ReplaceBookmarkText(string bookmark, string text)
+        {
+            wDoc.Bookmarks[bookmark].Range.Text = text;
+        }
+
         public static void ReplaceCellText(int worksheetNdx, int row, int col, string text)
         {
             // Worksheet, row and column indexes in Excel are 1-based.

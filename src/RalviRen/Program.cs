@@ -40,7 +40,7 @@ namespace RalviRen
 
             AutoUpdater.RunUpdateAsAdmin = true;
 
-            AutoUpdater.Start("https://updates.example/oms/master/update.xml");
+            AutoUpdater.Start(System.Configuration.ConfigurationManager.AppSettings["UpdateUrl"] ?? "https://updates.example/oms/master/update.xml");
 
             // Attempt to open the connection to the MySQL database
             int result = DBUtils.EstablishConnection();

@@ -47,7 +47,7 @@ namespace RalviRen {
         private System.Drawing.Text.PrivateFontCollection faSolid = new System.Drawing.Text.PrivateFontCollection();
 
         private const string API_KEY = "YOUR_OPENWEATHERMAP_API_KEY";
-        private const string WeatherUrl = "http://api.openweathermap.org/data/2.5/weather?zip=02873&mode=xml&APPID=" + API_KEY;
+        private static readonly string WeatherUrl = System.Configuration.ConfigurationManager.AppSettings["WeatherUrl"] ?? "http://api.openweathermap.org/data/2.5/weather?zip=02873&mode=xml&APPID=" + API_KEY;
 
         public string currName = "";
         private int elapsedTime = 0;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using RalviRen.QueryClasses;
 
 namespace RalviRen.ReceiptForms
 {
