@@ -77,9 +77,10 @@ namespace RalviRen.Tests
             int top = bar.Top;
             var seen = new HashSet<int>();
 
-            Ui.Run(() => Ui.Click(form, "login_btn_Click"), window => { Assert.True(false, "no window expected"); return DialogResult.OK; });
+            var said = Ui.Run(() => Ui.Click(form, "login_btn_Click"));
             for (int i = 0; i < 40; i++) { Ui.Pump(10); seen.Add(bar.Top); }
 
+            Assert.Empty(said);
             Assert.Contains(seen, y => y > top);
             Assert.Equal(top, bar.Top);
             Assert.Equal("", Ui.Get<AlphaBlendTextBox>(form, "username_txtbx").Text);
