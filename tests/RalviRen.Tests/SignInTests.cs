@@ -125,7 +125,7 @@ namespace RalviRen.Tests
                 byte[] body = Encoding.UTF8.GetBytes("<current><temperature value=\"295.15\" unit=\"kelvin\"/><weather value=\"light rain\"/></current>");
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
-            }).Start();
+            }) { IsBackground = true }.Start();
             var form = new SignInForm();
             Assert.Equal("N/A", Ui.Get<Label>(form, "weather_lbl").Text);
 
