@@ -5,7 +5,7 @@
 #   db/setup.sh            the machine's MariaDB on port 3306; the schema goes only into a database
 #                          that has no tables yet, so a second run keeps the data
 #   db/setup.sh PORT DIR   a private server on 127.0.0.1:PORT with its data in DIR, made afresh
-#                          each time (the tests use it)
+#                          each time, offering TLS with a self-signed certificate (the tests use it)
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 
@@ -14,8 +14,9 @@ if [ $# -ge 2 ]; then
   [ -f "$dir/mysqld.pid" ] && kill "$(cat "$dir/mysqld.pid")" 2>/dev/null && sleep 2 || true
   rm -rf "$dir"; mkdir -p "$dir"
   mariadb-install-db --no-defaults --datadir="$dir/data" --user=root --skip-test-db >"$dir/install.log" 2>&1
+  openssl req -x509 -newkey rsa:2048 -nodes -days 2 -subj /CN=127.0.0.1 -keyout "$dir/key.pem" -out "$dir/cert.pem" 2>/dev/null
   nohup mariadbd --no-defaults --datadir="$dir/data" --port="$port" --bind-address=127.0.0.1 --socket="$sock" \
-    --pid-file="$dir/mysqld.pid" --user=root --skip-log-bin >"$dir/server.log" 2>&1 &
+    --pid-file="$dir/mysqld.pid" --user=root --skip-log-bin --ssl-cert="$dir/cert.pem" --ssl-key="$dir/key.pem" >"$dir/server.log" 2>&1 &
 else
   sock=/run/mysqld/mysqld.sock
   if ! mariadb -uroot -S "$sock" -e 'SELECT 1' >/dev/null 2>&1; then

@@ -66,11 +66,12 @@ namespace RalviRen
         /// <summary>
         /// Must be called before any other member, because Connection dereferences myConnection and
         /// throws NullReferenceException while it is still null. The password is wrapped in single
-        /// quotes so that characters such as ';' stay inside the value.
+        /// quotes so that characters such as ';' stay inside the value. The connection is encrypted
+        /// whenever the server offers TLS.
         /// </summary>
         public static int EstablishConnection()
         {
-		    myConnection = new MySqlConnection("Server=" + host + ";Database=" + dbName + ";port=" + port + ";User Id=" + username + ";password='" + password + "';SslMode=none;");
+		    myConnection = new MySqlConnection("Server=" + host + ";Database=" + dbName + ";port=" + port + ";User Id=" + username + ";password='" + password + "';SslMode=Preferred;");
             return 0;
         }
 
@@ -132,8 +133,11 @@ namespace RalviRen
             }
 
             // Runs only when every earlier step has succeeded. Its own failure shows a message
-            // box, yet the success message below is still shown.
-            UpdateNumNextProperties();
+            // box and ends the update without the success message.
+            if (UpdateNumNextProperties() != 0)
+            {
+                return;
+            }
             MessageBox.Show("Database Update Successful", "Update Database");
         }
 
@@ -197,13 +201,12 @@ namespace RalviRen
 
         /// <summary>
         /// The deferred troop ids are read before T_Pay is truncated, because the truncate removes
-        /// the rows they come from. If reading the ids fails, the list is empty, and T_Pay is still
-        /// truncated with no deposits re-inserted.
+        /// the rows they come from. If reading the ids fails, T_Pay is left as it is.
         /// </summary>
         private static int TransferTPay()
         {
             var troopIds = GrabTroopIds();
-            if(TruncateTPayFromDatabase() == 1)
+            if(troopIds == null || TruncateTPayFromDatabase() == 1)
             {
                 return 1;
             }
@@ -223,8 +226,7 @@ namespace RalviRen
 
         /// <summary>
         /// Returns the troops whose DEFERRED flag holds the database "true" value "-1", in
-        /// ascending order. Errors are only shown to the user, and whatever ids were collected
-        /// before the error are returned.
+        /// ascending order. Errors are shown to the user, and null is returned.
         /// </summary>
         private static List<int> GrabTroopIds()
         {
@@ -248,6 +250,7 @@ namespace RalviRen
             {
                 Connection.Close();
                 MessageBox.Show(ex.Message, "Grab Troop Ids");
+                return null;
             }
 
             return returnList;
@@ -297,9 +300,14 @@ namespace RalviRen
             return 0;
         }
 
-        private static void UpdateNumNextProperties()
+        private static int UpdateNumNextProperties()
         {
             var year = SelectCopyrightYear();
+            if (year == 0)
+            {
+                MessageBox.Show("The Copyright property could not be read.", "Update NumNext Properties");
+                return 1;
+            }
             MySqlCommand command = GetCommand("UPDATE `Properties` SET `Value`= '" + year + "0000' WHERE `Property` LIKE 'NumNext%' AND NOT `Property` = 'NumNextID'");
 
             try
@@ -312,13 +320,15 @@ namespace RalviRen
             {
                 Connection.Close();
                 MessageBox.Show(ex.Message, "Update NumNext Properties");
-                return;
+                return 1;
             }
 
             if (year == DateTime.Today.Year)
             {
                 UpdateCopyright();
             }
+
+            return 0;
         }
 
         #endregion
@@ -357,8 +367,8 @@ namespace RalviRen
         }
 
         /// <summary>
-        /// Returns 0 when the property is missing or the query fails. That 0 feeds into
-        /// UpdateNumNextProperties, which would then write "00000".
+        /// Returns 0 when the property is missing or the query fails. UpdateNumNextProperties then
+        /// stops without writing the numbers.
         /// </summary>
         public static int SelectCopyrightYear()
         {

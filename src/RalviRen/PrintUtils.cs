@@ -135,15 +135,16 @@ namespace RalviRen
         {
             object missing = Type.Missing;
             // Table indexes in Word are 1-based, so the loop covers tables 1 to count; each pasted
-            // table is inserted after table i and shifts later indexes.
+            // table is inserted after its original and shifts later indexes by one, so original
+            // table i now stands at 2 * i - 1.
             for (int i = 1; i < count + 1; i++)
             {
-                Word.Range wordRangeTable = wDoc.Tables[i].Range;
+                Word.Range wordRangeTable = wDoc.Tables[2 * i - 1].Range;
                 wordRangeTable.Copy();
 
                 Word.Range wordRange = wordRangeTable;
-                // Collapsing the range to its end point places the new table directly after table
-                // i instead of replacing it.
+                // Collapsing the range to its end point places the new table directly after the
+                // original instead of replacing it.
                 wordRange.SetRange(wordRangeTable.End, wordRangeTable.End);
                 //paste table into new place
                 wDoc.Tables.Add(wordRange, 1, 6, ref missing, ref missing).Range.Paste();

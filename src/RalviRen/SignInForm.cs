@@ -180,8 +180,8 @@ namespace RalviRen {
                         // Save the username to be used later
                         Program.currUser = reader["LoginUsername"].ToString();
 
-                        // Compare retrieved password with given password
-                        if (string.Compare(reader["LoginPassword"].ToString(), password_txtbx.Text) == 0)
+                        // Compare retrieved password with given password, character for character
+                        if (string.Equals(reader["LoginPassword"].ToString(), password_txtbx.Text, StringComparison.Ordinal))
                         {
                             currName = reader["FullName"].ToString();
                             active = true;
@@ -221,7 +221,7 @@ namespace RalviRen {
             return 0;
         }
 
-        // Returns 1 if the user has no capabilities, otherwise 0
+        // Returns 1 if the user has no capabilities or they could not be read, otherwise 0
         private int SelectUserCapabilities()
         {
             // Reset booleans for clean login state
@@ -260,6 +260,7 @@ namespace RalviRen {
             {
                 DBUtils.Connection.Close();
                 MessageBox.Show(ex.Message);
+                return 1;
             }
 
             return 0;

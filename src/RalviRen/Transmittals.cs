@@ -460,9 +460,9 @@ namespace RalviRen
 
             PrintUtils.ReplaceBookmarkText("cash_credit_total", cashCreditTotal.ToString("C2"));
 
-            // The doubles are compared exactly, so two sums that agree in cents can still show
-            // "disprove"; for example, 0.1 plus 0.2 is not exactly 0.3.
-            string cashProve = (cashReceivedTotal == cashCreditTotal) ? "prove" : "disprove";
+            // The doubles are compared to the cent, because two sums that agree in cents can differ
+            // in their last bits; for example, 0.1 plus 0.2 is not exactly 0.3.
+            string cashProve = (Math.Abs(cashReceivedTotal - cashCreditTotal) < 0.005) ? "prove" : "disprove";
 
             PrintUtils.ReplaceBookmarkText("cash_prove", cashProve);
 
@@ -504,7 +504,7 @@ namespace RalviRen
 
             PrintUtils.ReplaceBookmarkText("transfer_debit_total", transferDebitTotal.ToString("C2"));
 
-            string transferProve = (transferCreditTotal == transferDebitTotal) ? "prove" : "disprove";
+            string transferProve = (Math.Abs(transferCreditTotal - transferDebitTotal) < 0.005) ? "prove" : "disprove";
 
             PrintUtils.ReplaceBookmarkText("transfer_prove", transferProve);
 

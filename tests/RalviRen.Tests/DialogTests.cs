@@ -134,6 +134,23 @@ namespace RalviRen.Tests
         }
 
         [Fact]
+        public void CashIsTheStartingTypeAndAnAmountThatIsNoNumberIsTurnedAway()
+        {
+            var form = new ReceiptsAddPayment(0, new List<ReceiptCharge>());
+            form.amount_txtbx.Text = "ten";
+
+            Ui.Click(form, "add_btn_Click");
+            var said = Ui.Run(() => Ui.Click(form, "save_btn_Click"));
+            Assert.Empty(form.payments);
+            Assert.Equal(new[] { "Payment Invalid: You need to add a payment amount before saving." }, said);
+
+            form.amount_txtbx.Text = "5";
+            Ui.Click(form, "save_btn_Click");
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal("5|Cash", form.payments.Single().Amount + "|" + form.payments.Single().Type);
+        }
+
+        [Fact]
         public void AutoFillStepsThroughTheChargesAndBlanksAddedOnes()
         {
             var charges = new List<ReceiptCharge>

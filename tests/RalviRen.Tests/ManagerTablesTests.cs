@@ -73,6 +73,10 @@ namespace RalviRen.Tests
             Assert.Equal("Page 1 / 1 | Total Records: 25", Page);
             Assert.Equal(25 * Grid.Columns.Count, Grid.SelectedCells.Count);
             Assert.Contains("T17", Clipboard.GetText());
+
+            Grid.ClearSelection();
+            Ui.Click(form, "CopyAction");
+            Assert.Contains("T17", Clipboard.GetText());
         }
 
         [Fact]
@@ -97,6 +101,26 @@ namespace RalviRen.Tests
             Assert.Equal(year + "0000", Db.Property("NumNextTransmitTP"));
             Assert.Equal("20260042", Db.Property("NumNextID"));
             Assert.Equal((year + 1).ToString(), Db.Property("Copyright"));
+        }
+
+        [Fact]
+        public void RolloverStopsWhenTheDeferredTroopsOrTheCopyrightCannotBeRead()
+        {
+            Db.Exec("INSERT INTO T_Pay (TROOPID, DEFERRED) VALUES (3, '-1')");
+            Db.Exec("ALTER TABLE T_Pay CHANGE DEFERRED DEFERRED_OLD VARCHAR(4) NOT NULL DEFAULT '0'");
+            Db.Exec("INSERT INTO Receipts (Receipt, ReceiptDate) VALUES ('YR-1', NOW())");
+
+            var said = Ui.Run(() => DBUtils.UpdateDatabaseToNextYear(), w => DialogResult.Yes);
+
+            Assert.Equal("Grab Troop Ids", said.Last().Split(':')[0]);
+            Assert.Equal(1L, Db.Scalar("SELECT (SELECT COUNT(*) FROM T_Pay) * (SELECT COUNT(*) FROM Receipts)"));
+
+            Db.Exec("ALTER TABLE T_Pay CHANGE DEFERRED_OLD DEFERRED VARCHAR(4) NOT NULL DEFAULT '0'");
+            Db.Exec("DELETE FROM Properties WHERE Property = 'Copyright'");
+            said = Ui.Run(() => DBUtils.UpdateDatabaseToNextYear(), w => DialogResult.Yes);
+
+            Assert.Equal("Update NumNext Properties: The Copyright property could not be read.", said.Last());
+            Assert.Equal("20260000", Db.Property("NumNextReceipt"));
         }
 
         [Fact]

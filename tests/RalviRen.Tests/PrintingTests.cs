@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using RalviRen.ReceiptForms;
@@ -50,6 +51,25 @@ namespace RalviRen.Tests
         }
 
         [Fact]
+        public void ReceiptWithoutPaymentsKeepsEveryChargeAndAReceiptThatFailsToLoadIsNotPrinted()
+        {
+            Db.Exec("INSERT INTO Receipts (Receipt, ReceiptDate) VALUES ('YR-1', '2026-06-01'), ('YR-2', '2026-06-02')");
+            Db.Exec("INSERT INTO ReceiptChargeDetail (Receipt, Amount, Account, Type) VALUES ('YR-1', 40, '4010', 'Bus Fees'), ('YR-1', 5, '4020', 'Hat Fees')");
+            var form = new ReceiptsPrintExisting(false);
+
+            Assert.Empty(Confirm(form, "receipts_tab", "receiptNum_lstbx", "YR-1"));
+            var doc = SavedDoc.Latest("Receipt-YR-1-");
+            Assert.Equal(new[] { "$40", "n/a", "n/a" }, doc.Tables[0][0]);
+            Assert.Equal(new[] { "$5", "n/a", "n/a" }, doc.Tables[0][1]);
+            Assert.Equal("$45", doc.Bookmarks["charge_total"]);
+
+            Db.Exec("DELETE FROM Receipts WHERE Receipt = 'YR-2'");
+            Assert.Single(Confirm(form, "receipts_tab", "receiptNum_lstbx", "YR-2"));
+            Assert.Empty(Directory.GetFiles(".", "Receipt-YR-2-*"));
+            form.Dispose();
+        }
+
+        [Fact]
         public void TransferReprintWritesDebitsAndCreditsWithTheirDetailText()
         {
             Db.Exec("INSERT INTO Transfers (Transfer, TransferDate, TransferOnBehalfOf, TransferNote) VALUES ('YT-3', '2026-07-04', 'Troop 9', 'move')");
@@ -75,7 +95,7 @@ namespace RalviRen.Tests
         [Fact]
         public void RefundReprintLooksUpTheTroopFromTheCodeWithoutItsFirstCharacter()
         {
-            Db.Exec("INSERT INTO Refunds (Refund, Reservation, Amount, Code) VALUES ('RF-1', 'Week 3', 250, 'T42')");
+            Db.Exec("INSERT INTO Refunds (Refund, Reservation, Amount, Code) VALUES ('RF-1', 'Week 3', 250, 'T42'), ('RF-2', '', 10, '')");
             Db.Exec("INSERT INTO Troops (TROOPID, TROOP, COMMUNITY, FIRST, LAST, ADDRESS, CITY, STATE, ZIP) VALUES " +
                 "(42, '42', 'Coventry', 'Pat', 'Lee', '1 Main St', 'Coventry ', 'RI ', '02816'), (4, '4', 'Other', 'No', 'One', '', '', '', '')");
             var form = new ReceiptsPrintExisting(false);
@@ -87,6 +107,9 @@ namespace RalviRen.Tests
             Assert.Equal("Pat Lee", doc.Bookmarks["full_name"]);
             Assert.Equal("1 Main St", doc.Bookmarks["address"]);
             Assert.Equal("Coventry RI 02816", doc.Bookmarks["city_state_zip"]);
+
+            Assert.Empty(Confirm(form, "refunds_tab", "refund_lstbx", "RF-2"));
+            Assert.Equal(",", SavedDoc.Latest("Refund-RF-2-").Bookmarks["unit_code"]);
             form.Dispose();
         }
 

@@ -50,6 +50,19 @@ namespace RalviRen.Tests
         }
 
         [Fact]
+        public void TheConnectionIsEncryptedWhenTheServerOffersTls()
+        {
+            var command = DBUtils.GetCommand("SHOW SESSION STATUS LIKE 'Ssl_cipher'");
+            DBUtils.Connection.Open();
+            using (var reader = command.ExecuteReader())
+            {
+                reader.Read();
+                Assert.NotEqual("", reader[1].ToString());
+            }
+            DBUtils.Connection.Close();
+        }
+
+        [Fact]
         public void GoodLoginOpensTheMainWindowAndLogsInAndOut()
         {
             Ui.Call(typeof(Program), "SelectCapabilites");
@@ -85,6 +98,19 @@ namespace RalviRen.Tests
             Assert.Equal(top, bar.Top);
             Assert.Equal("", Ui.Get<AlphaBlendTextBox>(form, "username_txtbx").Text);
             Assert.Equal(new[] { "jdoe|Login|User jdoe was denied due to a bad password." }, Audit());
+            form.Dispose();
+        }
+
+        [Fact]
+        public void APasswordMustMatchCharacterForCharacter()
+        {
+            Db.Exec("INSERT INTO Users (LoginUsername, LoginPassword, FullName) VALUES ('ana', @p0, 'Ana')", "caf\u00e9");
+            Db.Exec("INSERT INTO UserCap (LoginUsername, Capability) VALUES ('ana', 'TransferReprint')");
+            var form = TypeIn("ana", "cafe\u0301");
+
+            Ui.Run(() => Ui.Click(form, "login_btn_Click"), window => DialogResult.Cancel);
+
+            Assert.Equal(new[] { "ana|Login|User ana was denied due to a bad password." }, Audit());
             form.Dispose();
         }
 

@@ -81,6 +81,22 @@ namespace RalviRen.Tests
         }
 
         [Fact]
+        public void SumsThatAgreeInCentsProve()
+        {
+            Db.Exec("INSERT INTO CashLog (Receipt, Amount, Type, Transmittal) VALUES ('YR-1', 0.1, 'Cash', 'YX-20260000'), ('YR-2', 0.2, 'Cash', 'YX-20260000')");
+            Db.Exec("INSERT INTO ACMLog (Receipt, Amount, Account, Transmittal) VALUES ('YR-1', 0.3, '4010', 'YX-20260000')");
+            Transfer("YX-20260000", "C", 0.1, "2000");
+            Transfer("YX-20260000", "C", 0.2, "2000");
+            Transfer("YX-20260000", "D", 0.3, "4010");
+
+            Ui.Run(() => Transmittals.ProcessTransmittal(false));
+            var doc = SavedDoc.Latest("Transmittal-YX-20260000-");
+
+            Assert.Equal("prove", doc.Bookmarks["cash_prove"]);
+            Assert.Equal("prove", doc.Bookmarks["transfer_prove"]);
+        }
+
+        [Fact]
         public void ReprintKeepsTheNumberAndAnEmptyNumberWarns()
         {
             Log("YX-20250003", "YR-1", 4, "Cash", "4010");
@@ -124,8 +140,9 @@ namespace RalviRen.Tests
             PrintUtils.ReplaceTableText(1, 1, 1, "first");
             PrintUtils.wDoc.Tables[1].Rows.Add();
             PrintUtils.ReplaceTableText(1, 2, 1, "second");
+            PrintUtils.ReplaceTableText(2, 1, 1, "paid");
 
-            PrintUtils.CopyWordTable(1);
+            PrintUtils.CopyWordTable(2);
             PrintUtils.SplitWordTable(1, 0);
             PrintUtils.wDoc.Save();
             int ok = 0, cancel = 1;
@@ -133,10 +150,12 @@ namespace RalviRen.Tests
             Ui.Run(() => cancel = PrintUtils.WordPrintPreview(), w => DialogResult.Cancel);
             var doc = SavedDoc.Latest("Copy-test");
 
-            Assert.Equal(4, doc.Tables.Count);
+            Assert.Equal(5, doc.Tables.Count);
             Assert.Equal("first", doc.Tables[0].Single()[0]);
             Assert.Equal("second", doc.Tables[1].Single()[0]);
             Assert.Equal(new[] { "first", "second" }, doc.Tables[2].Select(r => r[0]));
+            Assert.Equal("paid", doc.Tables[3][0][0]);
+            Assert.Equal("paid", doc.Tables[4][0][0]);
             Assert.Equal(-1, ok);
             Assert.Equal(0, cancel);
         }

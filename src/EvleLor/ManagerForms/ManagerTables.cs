@@ -464,6 +464,10 @@ namespace EvleLor.ManagerForms
                 return;
             }
 
+            // The paging buttons wait for this table to be confirmed, since the page counts belong
+            // to the last confirmed one.
+            this.hasSelected = false;
+
             //get the column names for the table selected
             this.SelectColumns(this.tables_lstbx.SelectedItem.ToString());
             //clear the sort and filter selections
@@ -626,9 +630,12 @@ namespace EvleLor.ManagerForms
 
         private void CopyAction(object sender, EventArgs e)
         {
-
-            Clipboard.SetDataObject(
-                this.table_dgv.GetClipboardContent());
+            // With no cell selected there is nothing to copy.
+            DataObject content = this.table_dgv.GetClipboardContent();
+            if (content != null)
+            {
+                Clipboard.SetDataObject(content);
+            }
         }
 
         private void SelectAction(object sender, EventArgs e)

@@ -38,13 +38,14 @@ namespace RalviRen.ReceiptForms
 
 
         /// <summary>
-        /// Opens with the amount box holding amountToAdd. The cycle buttons show only when charges
-        /// has entries; otherwise currNdx stays -1. charges must not be null, since Count is read
+        /// Opens with the amount box holding amountToAdd and Cash as the payment type. The cycle
+        /// buttons show only when charges has entries; otherwise currNdx stays -1. charges must not be null, since Count is read
         /// here.
         /// </summary>
         public ReceiptsAddPayment(double amountToAdd, List<ReceiptCharge> charges)
         {
             InitializeComponent();
+            payment_cbobx.SelectedIndex = 0;
             amount_txtbx.Text = amountToAdd.ToString();
             amount = amountToAdd;
             this.charges = charges;
@@ -144,7 +145,7 @@ namespace RalviRen.ReceiptForms
             // checked and added as the single payment.
             if (this.payments_lstbx.Items.Count == 0)
             {
-                if (this.amount_txtbx.Text == "0" || this.amount_txtbx.Text == string.Empty)
+                if (this.amount_txtbx.Text == "0" || this.amount_txtbx.Text == string.Empty || !double.TryParse(this.amount_txtbx.Text, out double value))
                 {
                     MessageBox.Show("You need to add a payment amount before saving.", "Payment Invalid", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -160,7 +161,7 @@ namespace RalviRen.ReceiptForms
                         }
                         break;
                 }
-                ReceiptPayment receiptPayment = new ReceiptPayment(Convert.ToDouble(amount_txtbx.Text), payment_cbobx.SelectedItem.ToString(), detail1_txtbx.Text, note_txtbx.Text);
+                ReceiptPayment receiptPayment = new ReceiptPayment(value, payment_cbobx.SelectedItem.ToString(), detail1_txtbx.Text, note_txtbx.Text);
                 string item = "$" + receiptPayment.Amount + " => " + receiptPayment.Note + "(" + receiptPayment.Type + ")";
                 payments.Add(receiptPayment);
                 payments_lstbx.Items.Add(item);
@@ -175,8 +176,9 @@ namespace RalviRen.ReceiptForms
 
         private void add_btn_Click(object sender, EventArgs e)
         {
-            // Only "0" and empty text are turned away; something like "0.00" passes this check.
-            if (this.amount_txtbx.Text == "0" || this.amount_txtbx.Text == string.Empty)
+            // Only "0", empty and non-numeric text are turned away; something like "0.00" passes
+            // this check.
+            if (this.amount_txtbx.Text == "0" || this.amount_txtbx.Text == string.Empty || !double.TryParse(this.amount_txtbx.Text, out double value))
                 return;
             switch (this.payment_cbobx.SelectedItem.ToString())
             {
@@ -186,7 +188,7 @@ namespace RalviRen.ReceiptForms
                         return;
                     break;
             }
-            ReceiptPayment receiptPayment = new ReceiptPayment(Convert.ToDouble(this.amount_txtbx.Text), this.payment_cbobx.SelectedItem.ToString(), this.detail1_txtbx.Text, this.note_txtbx.Text);
+            ReceiptPayment receiptPayment = new ReceiptPayment(value, this.payment_cbobx.SelectedItem.ToString(), this.detail1_txtbx.Text, this.note_txtbx.Text);
             string str = "$" + (object)receiptPayment.Amount + " => " + receiptPayment.Note + "(" + receiptPayment.Type + ")";
             this.payments.Add(receiptPayment);
             this.payments_lstbx.Items.Add((object)str);

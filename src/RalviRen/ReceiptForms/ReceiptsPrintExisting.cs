@@ -543,7 +543,7 @@ namespace RalviRen.ReceiptForms
             this.UpdateTabing(ReceiptsPrintExisting.TabType.Refunds);
         }
 
-        private void SelectReceiptInfo()
+        private bool SelectReceiptInfo()
         {
             MySqlCommand command = DBUtils.GetCommand("SELECT * FROM Receipts WHERE Receipt = @receipt");
             command.Parameters.AddWithValue("@receipt", this.receiptID);
@@ -566,7 +566,7 @@ namespace RalviRen.ReceiptForms
             {
                 DBUtils.Connection.Close();
                 MessageBox.Show(ex.Message);
-                return;
+                return false;
             }
             // Payments are loaded before charges because each charge copies its payment type from
             // this list.
@@ -592,7 +592,7 @@ namespace RalviRen.ReceiptForms
             {
                 DBUtils.Connection.Close();
                 MessageBox.Show(ex.Message);
-                return;
+                return false;
             }
             command = DBUtils.GetCommand("SELECT * FROM ReceiptChargeDetail WHERE Receipt = @receipt");
             command.Parameters.AddWithValue("@receipt", this.receiptID);
@@ -612,12 +612,12 @@ namespace RalviRen.ReceiptForms
                         {
                             paymentType = this.payments[0].Type;
                         }
-                        else
+                        else if (num < this.payments.Count)
                         {
                             // With more than one payment, charges and payments are paired by row
-                            // position: the third charge read takes the type of the third payment.
-                            // This relies on both detail queries returning their rows in matching
-                            // order.
+                            // position: the third charge read takes the type of the third payment,
+                            // and a charge past the last payment keeps "n/a". This relies on both
+                            // detail queries returning their rows in matching order.
                             paymentType = this.payments[num].Type;
                         }
                         ReceiptCharge item = new ReceiptCharge(Convert.ToDouble(mySqlDataReader["Amount"]), mySqlDataReader["Account"].ToString(), mySqlDataReader["Type"].ToString(), mySqlDataReader["Detail1"].ToString(), mySqlDataReader["Detail2"].ToString(), mySqlDataReader["Note"].ToString(), mySqlDataReader["Note2"].ToString(), paymentType, "");
@@ -631,10 +631,12 @@ namespace RalviRen.ReceiptForms
             {
                 DBUtils.Connection.Close();
                 MessageBox.Show(ex.Message);
+                return false;
             }
+            return true;
         }
 
-        private void SelectTransferInfo()
+        private bool SelectTransferInfo()
         {
             // Both lists are cleared before any query runs, so a failed load leaves them empty
             // instead of holding the previous transfer's rows.
@@ -660,7 +662,7 @@ namespace RalviRen.ReceiptForms
             {
                 DBUtils.Connection.Close();
                 MessageBox.Show(ex.Message, "Select Transfer IDs");
-                return;
+                return false;
             }
             // Debits are the detail rows with Column 'D' and credits those with 'C'. The column
             // name is backquoted because COLUMN is a reserved word in MySQL.
@@ -703,7 +705,7 @@ namespace RalviRen.ReceiptForms
             {
                 DBUtils.Connection.Close();
                 MessageBox.Show(ex.Message, "Select Transfer Detail Debit");
-                return;
+                return false;
             }
             command = DBUtils.GetCommand("SELECT * FROM TransferDetail WHERE Transfer = @transfer AND `Column` = 'C'");
             command.Parameters.AddWithValue("@transfer", this.transferID);
@@ -738,11 +740,14 @@ namespace RalviRen.ReceiptForms
             {
                 DBUtils.Connection.Close();
                 MessageBox.Show(ex.Message, "Select Transfer Detail Credit");
+                return false;
             }
+            return true;
         }
 
-        private void SelectRefundInfo()
+        private bool SelectRefundInfo()
         {
+            this.refund = new RefundInfo();
             string str = "";
             double num = 0.0;
             string text = "";
@@ -768,10 +773,14 @@ namespace RalviRen.ReceiptForms
             {
                 DBUtils.Connection.Close();
                 MessageBox.Show(ex.Message, "Select Refund Info");
+                return false;
             }
             // The first character of Code is dropped to form the TROOPID key, so a code of "X42"
             // looks up troop "42".
-            text = text.Remove(0, 1);
+            if (text != string.Empty)
+            {
+                text = text.Remove(0, 1);
+            }
             command = DBUtils.GetCommand("SELECT * FROM Troops WHERE TROOPID = @troopId");
             command.Parameters.AddWithValue("@troopId", text);
             try
@@ -780,7 +789,7 @@ namespace RalviRen.ReceiptForms
                 using (MySqlDataReader mySqlDataReader = command.ExecuteReader())
                 {
                     // If several troop rows match, the last one wins. If none match, this.refund
-                    // keeps the value from the field initializer or from an earlier refund.
+                    // keeps the empty values it was reset to above.
                     while (mySqlDataReader.Read())
                     {
                         this.refund = new RefundInfo(mySqlDataReader["TROOP"].ToString(), mySqlDataReader["COMMUNITY"].ToString(), mySqlDataReader["FIRST"].ToString(), mySqlDataReader["LAST"].ToString(), mySqlDataReader["ADDRESS"].ToString(), mySqlDataReader["CITY"].ToString(), mySqlDataReader["STATE"].ToString(), mySqlDataReader["ZIP"].ToString(), str, num);
@@ -792,7 +801,9 @@ namespace RalviRen.ReceiptForms
             {
                 DBUtils.Connection.Close();
                 MessageBox.Show(ex.Message, "Select Refund Info");
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -840,7 +851,8 @@ namespace RalviRen.ReceiptForms
 
         /// <summary>
         /// The selected list text is taken as the ID, its record is loaded into the fields, and
-        /// then the matching template is filled. With nothing selected, only a warning is shown.
+        /// then, if the load succeeded, the matching template is filled. With nothing selected,
+        /// only a warning is shown.
         /// </summary>
         private void confirm_btn_Click(object sender, EventArgs e)
         {
@@ -852,8 +864,10 @@ namespace RalviRen.ReceiptForms
                     return;
                 }
                 this.transferID = this.transferNum_lstbx.SelectedItem.ToString();
-                this.SelectTransferInfo();
-                this.PrintTransferDocument();
+                if (this.SelectTransferInfo())
+                {
+                    this.PrintTransferDocument();
+                }
                 return;
             }
             else
@@ -866,8 +880,10 @@ namespace RalviRen.ReceiptForms
                         return;
                     }
                     this.receiptID = this.receiptNum_lstbx.SelectedItem.ToString();
-                    this.SelectReceiptInfo();
-                    this.PrintReceiptDocument();
+                    if (this.SelectReceiptInfo())
+                    {
+                        this.PrintReceiptDocument();
+                    }
                     return;
                 }
                 if (this.currTab == ReceiptsPrintExisting.TabType.Refunds)
@@ -878,8 +894,10 @@ namespace RalviRen.ReceiptForms
                         return;
                     }
                     this.refundID = this.refund_lstbx.SelectedItem.ToString();
-                    this.SelectRefundInfo();
-                    this.PrintRefundDocument();
+                    if (this.SelectRefundInfo())
+                    {
+                        this.PrintRefundDocument();
+                    }
                     return;
                 }
             }
