@@ -244,10 +244,9 @@ namespace RalviRen
                 {
                     while (reader.Read())
                     {
-                        // This filter drops the hyphen that the cash totals require, so the set of
-                        // counted receipts can differ between the two sides of the cash proof.
-                        if (!reader["Receipt"].ToString().Contains("YR") &&
-                            !reader["Receipt"].ToString().Contains("TPR"))
+                        // The same receipts as the cash totals, so both sides of the cash proof agree.
+                        if (!reader["Receipt"].ToString().Contains("YR-") &&
+                            !reader["Receipt"].ToString().Contains("TPR-"))
                             continue;
 
                         string account = reader["Account"].ToString();
@@ -266,14 +265,14 @@ namespace RalviRen
                         }
                     }
                 }
-                // On error, the dictionary keeps the accounts read so far, so a partial list can
-                // be printed without any warning.
                 DBUtils.Connection.Close();
             }
             catch (Exception e)
             {
                 DBUtils.Connection.Close();
-                Console.WriteLine("Select Account Values-" + e.Message);
+                // A partial list is never returned; null tells the caller to print nothing.
+                MessageBox.Show(e.Message, "Select Account Values");
+                return null;
             }
 
             return accountTotals;
@@ -317,7 +316,8 @@ namespace RalviRen
             catch (Exception e)
             {
                 DBUtils.Connection.Close();
-                Console.WriteLine("Select Transfer-" + e.Message);
+                MessageBox.Show(e.Message, "Select Transfer");
+                return null;
             }
 
             return transferTotals;
@@ -349,6 +349,8 @@ namespace RalviRen
             Dictionary<string, double> accountTotals = SelectAccountValues(transmittalNum);
             Dictionary<string, double> creditTotals = SelectTransferValues(true, transmittalNum);
             Dictionary<string, double> debitTotals = SelectTransferValues(false, transmittalNum);
+            if (accountTotals == null || creditTotals == null || debitTotals == null)
+                return;
 
             PrintTransmittalDocument(transmittalNum, cashTotal, checkTotal, creditTotal, accountTotals,
                     creditTotals, debitTotals);
@@ -385,6 +387,8 @@ namespace RalviRen
             Dictionary<string, double> accountTotals = SelectAccountValues(transmittalNum);
             Dictionary<string, double> creditTotals = SelectTransferValues(true, transmittalNum);
             Dictionary<string, double> debitTotals = SelectTransferValues(false, transmittalNum);
+            if (accountTotals == null || creditTotals == null || debitTotals == null)
+                return;
 
             PrintTransmittalDocument(transmittalNum, cashTotal, checkTotal, creditTotal, accountTotals,
                     creditTotals, debitTotals);

@@ -158,11 +158,11 @@ namespace RalviRen.Tests
                 new ReceiptCharge(40, "4010", "Bus Fees", "", "", "", "", "Check", "Bus Fees (2)"),
                 new ReceiptCharge(12.5, "4020", "Hat Fees", "", "", "", "", "Credit Card", "Hat Fees (L)")
             };
-            charges[0].IsAdded = true;
+            charges[1].IsAdded = true;
             var form = Payment("0", 0, "", charges);
 
             Ui.Click(form, "nxt_chrg_btn_Click");
-            Assert.Equal("12.5|Credit Card|Hat Fees (L)", form.amount_txtbx.Text + "|" + form.payment_cbobx.SelectedItem + "|" + form.note_txtbx.Text);
+            Assert.Equal("40|Check|Bus Fees (2)", form.amount_txtbx.Text + "|" + form.payment_cbobx.SelectedItem + "|" + form.note_txtbx.Text);
 
             Ui.Click(form, "nxt_chrg_btn_Click");
             Assert.Equal("0|Cash|", form.amount_txtbx.Text + "|" + form.payment_cbobx.SelectedItem + "|" + form.note_txtbx.Text);

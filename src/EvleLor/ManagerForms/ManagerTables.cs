@@ -623,6 +623,9 @@ namespace EvleLor.ManagerForms
                 // Handlers are bound by index, so Copy must stay at 0 and Select All at 1.
                 strip.Items[1].Click += SelectAction;
 
+                // The menu is released once it closes, after its item's handler has run.
+                strip.Closed += (s, a) => this.BeginInvoke(new Action(strip.Dispose));
+
                 // Display the custom menu to the user, and use their clicked position as the top left corner
                 strip.Show(Control.MousePosition);
             }

@@ -39,7 +39,7 @@ namespace RalviRen.ReceiptForms
 
         /// <summary>
         /// Opens with the amount box holding amountToAdd and Cash as the payment type. The cycle
-        /// buttons show only when charges has entries; otherwise currNdx stays -1. charges must not be null, since Count is read
+        /// buttons show only when charges has entries; currNdx stays -1 until the first auto-fill. charges must not be null, since Count is read
         /// here.
         /// </summary>
         public ReceiptsAddPayment(double amountToAdd, List<ReceiptCharge> charges)
@@ -51,7 +51,7 @@ namespace RalviRen.ReceiptForms
             this.charges = charges;
             if(charges.Count > 0)
             {
-                currNdx = 0;
+                currNdx = -1;
                 nxt_chrg_btn.Visible = true;
                 clear_btn.Visible = true;
             }
@@ -220,8 +220,8 @@ namespace RalviRen.ReceiptForms
 
         private void clear_btn_Click(object sender, EventArgs e)
         {
-            // Puts the cycle position back to 0 and blanks the entry fields.
-            currNdx = 0;
+            // Puts the cycle position back before the first charge and blanks the entry fields.
+            currNdx = -1;
             this.note_txtbx.Text = "";
             this.payment_cbobx.SelectedIndex = 0;
             this.amount_txtbx.Text = "0";
