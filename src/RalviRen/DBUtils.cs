@@ -500,9 +500,8 @@ namespace RalviRen
         /// </summary>
         public static void UpdateRefundNum(string num)
         {
-            string s = num;
-            if (s == string.Empty){ return; }
-            int result = MathUtils.ConvertToInt32(s);
+            if (num == string.Empty){ return; }
+            int result = MathUtils.ConvertToInt32(num);
             MySqlCommand command = GetCommand("Update Properties SET `Value` = " + (result + 1) + " WHERE `Property` = 'NumNextRefund'");
             try
             {
@@ -746,13 +745,13 @@ namespace RalviRen
         public static bool DoesCheckInExist(int id, bool isTroop)
         {
             int count = 0;
-            string seletornstring = "SELECT Count(*) AS COUNT FROM TCheck WHERE CODE = 'T" + id + "'";
+            string queryString = "SELECT Count(*) AS COUNT FROM TCheck WHERE CODE = 'T" + id + "'";
             if (!isTroop)
             {
-                seletornstring = "SELECT Count(*) AS COUNT FROM PCheck WHERE CODE = 'I" + id + "'";
+                queryString = "SELECT Count(*) AS COUNT FROM PCheck WHERE CODE = 'I" + id + "'";
             }
 
-            MySqlCommand command = GetCommand(seletornstring);
+            MySqlCommand command = GetCommand(queryString);
             try
             {
                 Connection.Open();

@@ -125,10 +125,9 @@ namespace RalviRen
 
         public static int WordPrintPreview()
         {
-            Object oDialog = wordApp.Dialogs[Word.WdWordDialog.wdDialogFilePrint];
             object missing = Type.Missing;
             // Returns the button code of the dialog Word reports when it closes.
-            return ((Word.Dialog)oDialog).Show(ref missing);
+            return wordApp.Dialogs[Word.WdWordDialog.wdDialogFilePrint].Show(ref missing);
         }
 
         public static void CopyWordTable(int count)

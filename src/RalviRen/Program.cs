@@ -60,24 +60,24 @@ namespace RalviRen
 
         static void SelectCapabilites()
         {
-            string escapedStatement = "SELECT Capability FROM Capabilities ORDER BY ListOrder ASC";
+            string queryString = "SELECT Capability FROM Capabilities ORDER BY ListOrder ASC";
 
             userCapability.Clear();
 
-            MySqlCommand command = DBUtils.GetCommand(escapedStatement);
+            MySqlCommand command = DBUtils.GetCommand(queryString);
 
             try
             {
                 DBUtils.Connection.Open();
 
-                using (MySqlDataReader employee = command.ExecuteReader())
+                using (MySqlDataReader reader = command.ExecuteReader())
                 {
-                    while (employee.Read())
+                    while (reader.Read())
                     {
                         // A repeated Capability value makes Add throw, which lands in the catch
                         // below and leaves both collections only partly filled.
-                        userCapability.Add(employee["Capability"].ToString(), false);
-                        capKeys.Add(employee["Capability"].ToString());
+                        userCapability.Add(reader["Capability"].ToString(), false);
+                        capKeys.Add(reader["Capability"].ToString());
                     }
                 }
 

@@ -54,21 +54,20 @@ namespace EvleLor.ManagerForms
                 // connection throws.
                 RalviRen.DBUtils.Connection.Open();
 
-                using (MySqlDataReader bookReader = command.ExecuteReader())
+                using (MySqlDataReader countReader = command.ExecuteReader())
                 {
-                    while (bookReader.Read())
+                    while (countReader.Read())
                     {
-                        this.maxRecords = RalviRen.MathUtils.ConvertToInt32(bookReader["RecordCount"].ToString());
+                        this.maxRecords = RalviRen.MathUtils.ConvertToInt32(countReader["RecordCount"].ToString());
 
                         // With "All" (0 per page) or an empty table the division is skipped,
                         // leaving maxPages at the 0 set by Confirm, so there is a single page.
                         if (this.maxRecords > 0 && this.recordPerPage > 0)
                         {
                             // maxPages holds the zero-based index of the last page, not a count of
-                            // pages. The division is already integer, so Math.Floor changes
-                            // nothing. For example 25 records at 10 per page gives (25 - 1) / 10 =
+                            // pages. For example 25 records at 10 per page gives (25 - 1) / 10 =
                             // 2, shown as "Page x / 3".
-                            this.maxPages = (int)Math.Floor((double)((this.maxRecords - 1) / this.recordPerPage));
+                            this.maxPages = (this.maxRecords - 1) / this.recordPerPage;
                         }
                     }
                 }
