@@ -109,17 +109,13 @@ namespace RalviRen.ReceiptForms
 
         private void UpdateTotal()
         {
-            double num = 0.0;
-            using (List<ReceiptPayment>.Enumerator enumerator = this.payments.GetEnumerator())
+            double total = 0.0;
+            foreach (ReceiptPayment payment in this.payments)
             {
-                while (enumerator.MoveNext())
-                {
-                    ReceiptPayment current = enumerator.Current;
-                    num += current.Amount;
-                }
+                total += payment.Amount;
             }
             // Uses the default double formatting, so payments of 10 and 2.5 show "Total = $12.5".
-            total_lbl.Text = "Total = $" + num;
+            total_lbl.Text = "Total = $" + total;
         }
 
         /// <summary>
@@ -189,9 +185,9 @@ namespace RalviRen.ReceiptForms
                     break;
             }
             ReceiptPayment receiptPayment = new ReceiptPayment(value, this.payment_cbobx.SelectedItem.ToString(), this.detail1_txtbx.Text, this.note_txtbx.Text);
-            string str = "$" + (object)receiptPayment.Amount + " => " + receiptPayment.Note + "(" + receiptPayment.Type + ")";
+            string item = "$" + receiptPayment.Amount + " => " + receiptPayment.Note + "(" + receiptPayment.Type + ")";
             this.payments.Add(receiptPayment);
-            this.payments_lstbx.Items.Add((object)str);
+            this.payments_lstbx.Items.Add(item);
             this.UpdateTotal();
             this.NextChargeString();
             // These resets run after NextChargeString, so the amount and type it filled are
