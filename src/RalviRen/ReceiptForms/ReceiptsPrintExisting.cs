@@ -114,7 +114,7 @@ namespace RalviRen.ReceiptForms
         /// The three list boxes share one position and size, so exactly one is shown at a time.
         /// currTab decides which list confirm_btn_Click reads.
         /// </summary>
-        private void UpdateTabing(ReceiptsPrintExisting.TabType type)
+        private void UpdateTabing(TabType type)
         {
             this.currTab = type;
             switch (type)
@@ -148,143 +148,52 @@ namespace RalviRen.ReceiptForms
         private string GetDetailByType(string tabName, ReceiptCharge c)
         {
             string result = "";
-            string a;
-            switch ((a = tabName))
+            switch (tabName)
             {
                 case "Staff Shirts":
-                    result = string.Concat(new string[]
-					{
-						"( ",
-						c.Detail1,
-						")",
-						c.Note
-					});
+                    result = "( " + c.Detail1 + ")" + c.Note;
                     break;
                 case "Trading Post Cash Box":
-                    result = string.Concat(new string[]
-					{
-						"(",
-						c.Detail1,
-						"/",
-						c.Detail2,
-						")",
-						c.Note
-					});
+                    result = "(" + c.Detail1 + "/" + c.Detail2 + ")" + c.Note;
                     break;
                 case "Damage Charges":
-                    result = string.Concat(new string[]
-					{
-						"( ",
-						c.Detail1,
-						")",
-						c.Note
-					});
+                    result = "( " + c.Detail1 + ")" + c.Note;
                     break;
                 case "Visitor Meals":
-                    result = string.Concat(new string[]
-					{
-						"(",
-						c.Detail1,
-						")",
-						c.Note
-					});
+                    result = "(" + c.Detail1 + ")" + c.Note;
                     break;
                 case "General Program Fees":
-                    result = string.Concat(new string[]
-					{
-						"(",
-						c.Detail1,
-						")",
-						c.Note
-					});
+                    result = "(" + c.Detail1 + ")" + c.Note;
                     break;
                 case "Program Center Cash Box":
-                    result = string.Concat(new string[]
-					{
-						"(",
-						c.Detail1,
-						"/ ",
-						c.Detail2,
-						")",
-						c.Note
-					});
+                    result = "(" + c.Detail1 + "/ " + c.Detail2 + ")" + c.Note;
                     break;
                 case "Unit Site Deposit":
-                    result = string.Concat(new string[]
-					{
-						"(",
-						c.Detail1,
-						"/ ",
-						c.Detail2,
-						")",
-						c.Note
-					});
+                    result = "(" + c.Detail1 + "/ " + c.Detail2 + ")" + c.Note;
                     break;
                 case "Unit Fees":
-                    result = string.Concat(new string[]
-					{
-						"(",
-						c.Detail1,
-						"/ ",
-						c.Detail2,
-						")",
-						c.Note
-					});
+                    result = "(" + c.Detail1 + "/ " + c.Detail2 + ")" + c.Note;
                     break;
                 case "Provisional Fees":
-                    result = string.Concat(new string[]
-					{
-						"(",
-						c.Detail1,
-						"/ ",
-						c.Detail2,
-						")",
-						c.Note
-					});
+                    result = "(" + c.Detail1 + "/ " + c.Detail2 + ")" + c.Note;
                     break;
                 case "Tuesday BBQ":
-                    result = string.Concat(new string[]
-					{
-						c.Detail1,
-						"(",
-						c.Note,
-						"-",
-						c.Note2,
-						")"
-					});
+                    result = c.Detail1 + "(" + c.Note + "-" + c.Note2 + ")";
                     break;
                 case "Bus Fees":
                     result = c.Detail1 + "(" + c.Note + ")";
                     break;
                 case "Special Account":
-                    result = string.Concat(new string[]
-					{
-						"( ",
-						c.Detail1,
-						")",
-						c.Note
-					});
+                    result = "( " + c.Detail1 + ")" + c.Note;
                     break;
                 case "Hat Fees":
-                    result = string.Concat(new string[]
-					{
-						"( ",
-						c.Detail1,
-						")",
-						c.Note
-					});
+                    result = "( " + c.Detail1 + ")" + c.Note;
                     break;
                 case "Sunday Family BBQ":
                     result = c.Detail1 + "(" + c.Note + ")";
                     break;
                 case "Other Charges":
-                    result = string.Concat(new string[]
-					{
-						"( ",
-						c.Detail1,
-						")",
-						c.Note
-					});
+                    result = "( " + c.Detail1 + ")" + c.Note;
                     break;
                 default:
                     result = "No Detail Available";
@@ -297,14 +206,14 @@ namespace RalviRen.ReceiptForms
         {
             try
             {
-                double num = 0.0;
-                double num2 = 0.0;
+                double chargeTotal = 0.0;
+                double paymentTotal = 0.0;
                 // Ticks in the file name give each print its own copy, so the template itself is
                 // never edited and an earlier printout is not overwritten. Both the template and
                 // the copy are resolved against the current working directory.
-                string value = "Receipt-" + this.receiptID + "-" + DateTime.Now.Ticks + ".docx";
-                File.Copy(this.docReceipt, value, true);
-                PrintUtils.CreateWordDocument(value);
+                string fileName = "Receipt-" + this.receiptID + "-" + DateTime.Now.Ticks + ".docx";
+                File.Copy(this.docReceipt, fileName, true);
+                PrintUtils.CreateWordDocument(fileName);
                 PrintUtils.wordApp.Visible = true;
                 PrintUtils.ReplaceBookmarkText("receipt_num", this.receiptID);
                 // The printed date is today's date. The stored receipt date loaded into this.date
@@ -314,16 +223,16 @@ namespace RalviRen.ReceiptForms
                 PrintUtils.ReplaceBookmarkText("special_notes", this.specialNotes);
                 for (int i = 0; i < this.charges.Count; i++)
                 {
-                    num += this.charges[i].Amount;
-                    string text = this.GetDetailByType(this.charges[i].Type, this.charges[i]);
+                    chargeTotal += this.charges[i].Amount;
+                    string detail = this.GetDetailByType(this.charges[i].Type, this.charges[i]);
                     // One row is added to the table for each charge before that charge's cells are
                     // written, so the table grows with the list.
-                    Microsoft.Office.Interop.Word.Rows rows = PrintUtils.wDoc.Tables[1].Rows;
+                    Microsoft.Office.Interop.Word.Rows chargeRows = PrintUtils.wDoc.Tables[1].Rows;
                     object before = System.Type.Missing;
-                    rows.Add(ref before);
+                    chargeRows.Add(ref before);
                     PrintUtils.wDoc.Tables[1].Borders.Enable = 0;
                     PrintUtils.ReplaceTableText(1, i + 1, 1, "$" + this.charges[i].Amount.ToString());
-                    string text2 = "n/a";
+                    string paymentNote = "n/a";
                     for (int j = 0; j < this.payments.Count; j++)
                     {
                         // A payment is linked to a charge when the payment's note contains the
@@ -332,26 +241,26 @@ namespace RalviRen.ReceiptForms
                         // Fees paid at office". Without a match the cell reads "n/a".
                         if (this.payments[j].Note.Contains(this.charges[i].Type))
                         {
-                            text2 = this.payments[j].Note;
+                            paymentNote = this.payments[j].Note;
                             break;
                         }
                     }
                     PrintUtils.ReplaceTableText(1, i + 1, 2, this.charges[i].PaymentType);
-                    PrintUtils.ReplaceTableText(1, i + 1, 3, text2);
+                    PrintUtils.ReplaceTableText(1, i + 1, 3, paymentNote);
                 }
                 // Totals are doubles printed with the default ToString, so 12.5 prints as "$12.5"
                 // and 10 as "$10".
-                PrintUtils.ReplaceBookmarkText("charge_total", "$" + num.ToString());
+                PrintUtils.ReplaceBookmarkText("charge_total", "$" + chargeTotal.ToString());
                 for (int k = 0; k < this.payments.Count; k++)
                 {
-                    num2 += this.payments[k].Amount;
-                    Microsoft.Office.Interop.Word.Rows rows2 = PrintUtils.wDoc.Tables[2].Rows;
+                    paymentTotal += this.payments[k].Amount;
+                    Microsoft.Office.Interop.Word.Rows paymentRows = PrintUtils.wDoc.Tables[2].Rows;
                     object before = System.Type.Missing;
-                    rows2.Add(ref before);
+                    paymentRows.Add(ref before);
                     PrintUtils.wDoc.Tables[2].Borders.Enable = 0;
                     PrintUtils.ReplaceTableText(2, k + 1, 1, "$" + this.payments[k].Amount.ToString());
-                    string text3 = "n/a";
-                    string text4 = "n/a";
+                    string accountNum = "n/a";
+                    string chargeType = "n/a";
                     for (int l = 0; l < this.charges.Count; l++)
                     {
                         // Same substring rule in reverse: the first charge whose type appears in
@@ -359,15 +268,15 @@ namespace RalviRen.ReceiptForms
                         // 2.
                         if (this.payments[k].Note.Contains(this.charges[l].Type))
                         {
-                            text3 = this.charges[l].AccountNum;
-                            text4 = this.charges[l].Type;
+                            accountNum = this.charges[l].AccountNum;
+                            chargeType = this.charges[l].Type;
                             break;
                         }
                     }
-                    PrintUtils.ReplaceTableText(2, k + 1, 2, text3 + " ( " + text4 + ")");
+                    PrintUtils.ReplaceTableText(2, k + 1, 2, accountNum + " ( " + chargeType + ")");
                     PrintUtils.ReplaceTableText(2, k + 1, 3, this.payments[k].Note);
                 }
-                PrintUtils.ReplaceBookmarkText("payment_total", "$" + num2.ToString());
+                PrintUtils.ReplaceBookmarkText("payment_total", "$" + paymentTotal.ToString());
                 PrintUtils.wDoc.Save();
                 PrintUtils.wDoc.Activate();
             }
@@ -387,12 +296,12 @@ namespace RalviRen.ReceiptForms
         {
             try
             {
-                double num = 0.0;
-                double num2 = 0.0;
+                double debitTotal = 0.0;
+                double creditTotal = 0.0;
                 Directory.GetFiles(Application.StartupPath, "TransferForm*");
-                string value = "Transfer-" + this.transferID + "-" + DateTime.Now.Ticks + ".docx";
-                File.Copy(this.docTransfer, value, true);
-                PrintUtils.CreateWordDocument(value);
+                string fileName = "Transfer-" + this.transferID + "-" + DateTime.Now.Ticks + ".docx";
+                File.Copy(this.docTransfer, fileName, true);
+                PrintUtils.CreateWordDocument(fileName);
                 PrintUtils.wordApp.Visible = true;
                 PrintUtils.ReplaceBookmarkText("transfer_num", this.transferID);
                 // The transfer prints the stored transfer date, not today's date.
@@ -401,28 +310,28 @@ namespace RalviRen.ReceiptForms
                 PrintUtils.ReplaceBookmarkText("special_notes", this.specialNotes);
                 for (int i = 0; i < this.debits.Count; i++)
                 {
-                    num += this.debits[i].Amount;
-                    Microsoft.Office.Interop.Word.Rows rows = PrintUtils.wDoc.Tables[1].Rows;
+                    debitTotal += this.debits[i].Amount;
+                    Microsoft.Office.Interop.Word.Rows debitRows = PrintUtils.wDoc.Tables[1].Rows;
                     object before = System.Type.Missing;
-                    rows.Add(ref before);
+                    debitRows.Add(ref before);
                     PrintUtils.wDoc.Tables[1].Borders.Enable = 0;
                     PrintUtils.ReplaceTableText(1, i + 1, 1, "$" + this.debits[i].Amount.ToString());
                     PrintUtils.ReplaceTableText(1, i + 1, 2, this.debits[i].AccountNum);
                     PrintUtils.ReplaceTableText(1, i + 1, 3, this.debits[i].Details);
                 }
-                PrintUtils.ReplaceBookmarkText("debit_total", "$" + num.ToString());
+                PrintUtils.ReplaceBookmarkText("debit_total", "$" + debitTotal.ToString());
                 for (int j = 0; j < this.credits.Count; j++)
                 {
-                    num2 += this.credits[j].Amount;
-                    Microsoft.Office.Interop.Word.Rows rows2 = PrintUtils.wDoc.Tables[2].Rows;
+                    creditTotal += this.credits[j].Amount;
+                    Microsoft.Office.Interop.Word.Rows creditRows = PrintUtils.wDoc.Tables[2].Rows;
                     object before = System.Type.Missing;
-                    rows2.Add(ref before);
+                    creditRows.Add(ref before);
                     PrintUtils.wDoc.Tables[2].Borders.Enable = 0;
                     PrintUtils.ReplaceTableText(2, j + 1, 1, "$" + this.credits[j].Amount.ToString());
                     PrintUtils.ReplaceTableText(2, j + 1, 2, this.credits[j].AccountNum);
                     PrintUtils.ReplaceTableText(2, j + 1, 3, this.credits[j].Details);
                 }
-                PrintUtils.ReplaceBookmarkText("credit_total", "$" + num2.ToString());
+                PrintUtils.ReplaceBookmarkText("credit_total", "$" + creditTotal.ToString());
                 PrintUtils.wDoc.Save();
                 PrintUtils.wDoc.Activate();
             }
@@ -437,16 +346,9 @@ namespace RalviRen.ReceiptForms
         {
             try
             {
-                string value = string.Concat(new object[]
-				{
-					"Refund-",
-					this.refundID,
-					"-",
-					DateTime.Now.Ticks,
-					".docx"
-				});
-                File.Copy(this.docRefund, value, true);
-                PrintUtils.CreateWordDocument(value);
+                string fileName = "Refund-" + this.refundID + "-" + DateTime.Now.Ticks + ".docx";
+                File.Copy(this.docRefund, fileName, true);
+                PrintUtils.CreateWordDocument(fileName);
                 PrintUtils.wordApp.Visible = true;
                 // Troop and community are joined by a comma with no space.
                 PrintUtils.ReplaceBookmarkText("unit_code", this.refund.Troop + "," + this.refund.Community);
@@ -492,7 +394,7 @@ namespace RalviRen.ReceiptForms
                 // the current tab.
                 return;
             }
-            this.UpdateTabing(ReceiptsPrintExisting.TabType.Receipts);
+            this.UpdateTabing(TabType.Receipts);
         }
 
         private void SelectTransferIDs()
@@ -516,7 +418,7 @@ namespace RalviRen.ReceiptForms
                 MessageBox.Show(ex.Message);
                 return;
             }
-            this.UpdateTabing(ReceiptsPrintExisting.TabType.Transfers);
+            this.UpdateTabing(TabType.Transfers);
         }
 
         private void SelectRefundIDs()
@@ -540,7 +442,7 @@ namespace RalviRen.ReceiptForms
                 MessageBox.Show(ex.Message);
                 return;
             }
-            this.UpdateTabing(ReceiptsPrintExisting.TabType.Refunds);
+            this.UpdateTabing(TabType.Refunds);
         }
 
         private bool SelectReceiptInfo()
@@ -602,7 +504,7 @@ namespace RalviRen.ReceiptForms
                 DBUtils.Connection.Open();
                 using (MySqlDataReader mySqlDataReader = command.ExecuteReader())
                 {
-                    int num = 0;
+                    int row = 0;
                     while (mySqlDataReader.Read())
                     {
                         string paymentType = "n/a";
@@ -612,17 +514,17 @@ namespace RalviRen.ReceiptForms
                         {
                             paymentType = this.payments[0].Type;
                         }
-                        else if (num < this.payments.Count)
+                        else if (row < this.payments.Count)
                         {
                             // With more than one payment, charges and payments are paired by row
                             // position: the third charge read takes the type of the third payment,
                             // and a charge past the last payment keeps "n/a". This relies on both
                             // detail queries returning their rows in matching order.
-                            paymentType = this.payments[num].Type;
+                            paymentType = this.payments[row].Type;
                         }
                         ReceiptCharge item = new ReceiptCharge(Convert.ToDouble(mySqlDataReader["Amount"]), mySqlDataReader["Account"].ToString(), mySqlDataReader["Type"].ToString(), mySqlDataReader["Detail1"].ToString(), mySqlDataReader["Detail2"].ToString(), mySqlDataReader["Note"].ToString(), mySqlDataReader["Note2"].ToString(), paymentType, "");
                         this.charges.Add(item);
-                        num++;
+                        row++;
                     }
                 }
                 DBUtils.Connection.Close();
@@ -675,10 +577,10 @@ namespace RalviRen.ReceiptForms
                 {
                     while (mySqlDataReader.Read())
                     {
-                        string text = mySqlDataReader["Type"].ToString();
-                        string numberText = mySqlDataReader["Account"].ToString();
-                        string text2 = mySqlDataReader["Detail1"].ToString();
-                        string text3 = mySqlDataReader["Detail2"].ToString();
+                        string type = mySqlDataReader["Type"].ToString();
+                        string account = mySqlDataReader["Account"].ToString();
+                        string detail1 = mySqlDataReader["Detail1"].ToString();
+                        string detail2 = mySqlDataReader["Detail2"].ToString();
                         double amount = Convert.ToDouble(mySqlDataReader["Amount"].ToString());
                         string notes = mySqlDataReader["Note"].ToString();
                         string notes2 = mySqlDataReader["Note2"].ToString();
@@ -686,16 +588,16 @@ namespace RalviRen.ReceiptForms
                         // With both it is "Type (D1/ D2)", with only Detail1 it is "Type (D1)",
                         // and with Detail1 empty it is "Type(D2)" with no space. For example, Type
                         // "Fees", Detail1 "A" and Detail2 "B" give "Fees (A/ B)".
-                        string text4 = text + " (" + text2 + ")";
-                        if (text2 != string.Empty && text3 != string.Empty)
+                        string details = type + " (" + detail1 + ")";
+                        if (detail1 != string.Empty && detail2 != string.Empty)
                         {
-                            text4 = text + " (" + text2 + "/ " + text3 + ")";
+                            details = type + " (" + detail1 + "/ " + detail2 + ")";
                         }
-                        if (text2 == string.Empty)
+                        if (detail1 == string.Empty)
                         {
-                            text4 = text + "(" + text3 + ")";
+                            details = type + "(" + detail2 + ")";
                         }
-                        TransferCharge item = new TransferCharge(amount, numberText, "D", text, text4, text2, text3, notes, notes2);
+                        TransferCharge item = new TransferCharge(amount, account, "D", type, details, detail1, detail2, notes, notes2);
                         this.debits.Add(item);
                     }
                 }
@@ -716,22 +618,22 @@ namespace RalviRen.ReceiptForms
                 {
                     while (mySqlDataReader.Read())
                     {
-                        string text5 = mySqlDataReader["Type"].ToString();
-                        string numberText2 = mySqlDataReader["Account"].ToString();
-                        string text6 = mySqlDataReader["Detail1"].ToString();
-                        string text7 = mySqlDataReader["Detail2"].ToString();
+                        string type = mySqlDataReader["Type"].ToString();
+                        string account = mySqlDataReader["Account"].ToString();
+                        string detail1 = mySqlDataReader["Detail1"].ToString();
+                        string detail2 = mySqlDataReader["Detail2"].ToString();
                         // Same detail text rule as for debits.
-                        string text8 = text5 + " (" + text6 + ")";
-                        if (text6 != string.Empty && text7 != string.Empty)
+                        string details = type + " (" + detail1 + ")";
+                        if (detail1 != string.Empty && detail2 != string.Empty)
                         {
-                            text8 = text5 + " (" + text6 + "/ " + text7 + ")";
+                            details = type + " (" + detail1 + "/ " + detail2 + ")";
                         }
-                        if (text6 == string.Empty)
+                        if (detail1 == string.Empty)
                         {
-                            text8 = text5 + "(" + text7 + ")";
+                            details = type + "(" + detail2 + ")";
                         }
-                        TransferCharge item2 = new TransferCharge(Convert.ToDouble(mySqlDataReader["Amount"].ToString()), numberText2, "C", text5, text8, text6, text7, mySqlDataReader["Note"].ToString(), mySqlDataReader["Note2"].ToString());
-                        this.credits.Add(item2);
+                        TransferCharge item = new TransferCharge(Convert.ToDouble(mySqlDataReader["Amount"].ToString()), account, "C", type, details, detail1, detail2, mySqlDataReader["Note"].ToString(), mySqlDataReader["Note2"].ToString());
+                        this.credits.Add(item);
                     }
                 }
                 DBUtils.Connection.Close();
@@ -748,9 +650,9 @@ namespace RalviRen.ReceiptForms
         private bool SelectRefundInfo()
         {
             this.refund = new RefundInfo();
-            string str = "";
-            double num = 0.0;
-            string text = "";
+            string reservation = "";
+            double amount = 0.0;
+            string code = "";
             MySqlCommand command = DBUtils.GetCommand("SELECT * FROM Refunds WHERE `Refund` = @refund");
             command.Parameters.AddWithValue("@refund", this.refundID);
             try
@@ -762,9 +664,9 @@ namespace RalviRen.ReceiptForms
                     // read is the one used.
                     while (mySqlDataReader.Read())
                     {
-                        str = mySqlDataReader["Reservation"].ToString();
-                        num = MathUtils.ConvertToDouble(mySqlDataReader["Amount"].ToString());
-                        text = mySqlDataReader["Code"].ToString();
+                        reservation = mySqlDataReader["Reservation"].ToString();
+                        amount = MathUtils.ConvertToDouble(mySqlDataReader["Amount"].ToString());
+                        code = mySqlDataReader["Code"].ToString();
                     }
                 }
                 DBUtils.Connection.Close();
@@ -777,12 +679,12 @@ namespace RalviRen.ReceiptForms
             }
             // The first character of Code is dropped to form the TROOPID key, so a code of "X42"
             // looks up troop "42".
-            if (text != string.Empty)
+            if (code != string.Empty)
             {
-                text = text.Remove(0, 1);
+                code = code.Remove(0, 1);
             }
             command = DBUtils.GetCommand("SELECT * FROM Troops WHERE TROOPID = @troopId");
-            command.Parameters.AddWithValue("@troopId", text);
+            command.Parameters.AddWithValue("@troopId", code);
             try
             {
                 DBUtils.Connection.Open();
@@ -792,7 +694,7 @@ namespace RalviRen.ReceiptForms
                     // keeps the empty values it was reset to above.
                     while (mySqlDataReader.Read())
                     {
-                        this.refund = new RefundInfo(mySqlDataReader["TROOP"].ToString(), mySqlDataReader["COMMUNITY"].ToString(), mySqlDataReader["FIRST"].ToString(), mySqlDataReader["LAST"].ToString(), mySqlDataReader["ADDRESS"].ToString(), mySqlDataReader["CITY"].ToString(), mySqlDataReader["STATE"].ToString(), mySqlDataReader["ZIP"].ToString(), str, num);
+                        this.refund = new RefundInfo(mySqlDataReader["TROOP"].ToString(), mySqlDataReader["COMMUNITY"].ToString(), mySqlDataReader["FIRST"].ToString(), mySqlDataReader["LAST"].ToString(), mySqlDataReader["ADDRESS"].ToString(), mySqlDataReader["CITY"].ToString(), mySqlDataReader["STATE"].ToString(), mySqlDataReader["ZIP"].ToString(), reservation, amount);
                     }
                 }
                 DBUtils.Connection.Close();
@@ -817,14 +719,13 @@ namespace RalviRen.ReceiptForms
             {
                 if (!Program.userCapability[current])
                 {
-                    string a;
-                    if ((a = current) != null)
+                    if (current != null)
                     {
-                        if (!(a == "ReceiptReprint"))
+                        if (!(current == "ReceiptReprint"))
                         {
-                            if (!(a == "TransferReprint"))
+                            if (!(current == "TransferReprint"))
                             {
-                                if (a == "RefundReprint")
+                                if (current == "RefundReprint")
                                 {
                                     this.canPrintRefund = false;
                                     this.refunds_tab.Enabled = false;
@@ -856,7 +757,7 @@ namespace RalviRen.ReceiptForms
         /// </summary>
         private void confirm_btn_Click(object sender, EventArgs e)
         {
-            if (this.currTab == ReceiptsPrintExisting.TabType.Transfers)
+            if (this.currTab == TabType.Transfers)
             {
                 if (this.transferNum_lstbx.SelectedIndex == -1)
                 {
@@ -872,7 +773,7 @@ namespace RalviRen.ReceiptForms
             }
             else
             {
-                if (this.currTab == ReceiptsPrintExisting.TabType.Receipts)
+                if (this.currTab == TabType.Receipts)
                 {
                     if (this.receiptNum_lstbx.SelectedIndex == -1)
                     {
@@ -886,7 +787,7 @@ namespace RalviRen.ReceiptForms
                     }
                     return;
                 }
-                if (this.currTab == ReceiptsPrintExisting.TabType.Refunds)
+                if (this.currTab == TabType.Refunds)
                 {
                     if (this.refund_lstbx.SelectedIndex == -1)
                     {
@@ -911,17 +812,17 @@ namespace RalviRen.ReceiptForms
 
         private void receipts_tab_Click(object sender, EventArgs e)
         {
-            this.UpdateTabing(ReceiptsPrintExisting.TabType.Receipts);
+            this.UpdateTabing(TabType.Receipts);
         }
 
         private void transfers_tab_Click(object sender, EventArgs e)
         {
-            this.UpdateTabing(ReceiptsPrintExisting.TabType.Transfers);
+            this.UpdateTabing(TabType.Transfers);
         }
 
         private void refunds_tab_Click(object sender, EventArgs e)
         {
-            this.UpdateTabing(ReceiptsPrintExisting.TabType.Refunds);
+            this.UpdateTabing(TabType.Refunds);
         }
 
         protected override void Dispose(bool disposing)
@@ -939,7 +840,7 @@ namespace RalviRen.ReceiptForms
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(RalviRen.ReceiptForms.ReceiptsPrintExisting));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RalviRen.ReceiptForms.ReceiptsPrintExisting));
             this.select_lbl = new System.Windows.Forms.Label();
             this.confirm_btn = new System.Windows.Forms.Button();
             this.pictureBox11 = new System.Windows.Forms.PictureBox();
@@ -963,7 +864,7 @@ namespace RalviRen.ReceiptForms
             this.select_lbl.TabIndex = 0;
             this.select_lbl.Text = "Please select a value to reprint";
             this.confirm_btn.BackColor = System.Drawing.Color.FromArgb(239, 161, 65);
-            this.confirm_btn.BackgroundImage = (System.Drawing.Image)componentResourceManager.GetObject("confirm_btn.BackgroundImage");
+            this.confirm_btn.BackgroundImage = (System.Drawing.Image)resources.GetObject("confirm_btn.BackgroundImage");
             this.confirm_btn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.confirm_btn.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.confirm_btn.Font = new System.Drawing.Font("Segoe UI", 13f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -974,7 +875,7 @@ namespace RalviRen.ReceiptForms
             this.confirm_btn.TabIndex = 2;
             this.confirm_btn.UseVisualStyleBackColor = false;
             this.confirm_btn.Click += new System.EventHandler(this.confirm_btn_Click);
-            this.pictureBox11.BackgroundImage = (System.Drawing.Image)componentResourceManager.GetObject("pictureBox11.BackgroundImage");
+            this.pictureBox11.BackgroundImage = (System.Drawing.Image)resources.GetObject("pictureBox11.BackgroundImage");
             this.pictureBox11.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox11.Location = new System.Drawing.Point(386, 191);
             this.pictureBox11.Name = "pictureBox11";
@@ -982,7 +883,7 @@ namespace RalviRen.ReceiptForms
             this.pictureBox11.TabIndex = 149;
             this.pictureBox11.TabStop = false;
             this.close_btn.BackColor = System.Drawing.Color.Transparent;
-            this.close_btn.BackgroundImage = (System.Drawing.Image)componentResourceManager.GetObject("close_btn.BackgroundImage");
+            this.close_btn.BackgroundImage = (System.Drawing.Image)resources.GetObject("close_btn.BackgroundImage");
             this.close_btn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.close_btn.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.close_btn.Font = new System.Drawing.Font("Segoe UI", 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -994,7 +895,7 @@ namespace RalviRen.ReceiptForms
             this.close_btn.UseVisualStyleBackColor = false;
             this.close_btn.Click += new System.EventHandler(this.close_btn_Click);
             this.edit_btn.BackColor = System.Drawing.Color.FromArgb(239, 161, 65);
-            this.edit_btn.BackgroundImage = (System.Drawing.Image)componentResourceManager.GetObject("edit_btn.BackgroundImage");
+            this.edit_btn.BackgroundImage = (System.Drawing.Image)resources.GetObject("edit_btn.BackgroundImage");
             this.edit_btn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.edit_btn.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.edit_btn.Font = new System.Drawing.Font("Segoe UI", 13f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -1032,7 +933,7 @@ namespace RalviRen.ReceiptForms
             this.refund_lstbx.TabIndex = 156;
             this.refund_lstbx.Visible = false;
             this.receipts_tab.BackColor = System.Drawing.Color.White;
-            this.receipts_tab.BackgroundImage = (System.Drawing.Image)componentResourceManager.GetObject("receipts_tab.BackgroundImage");
+            this.receipts_tab.BackgroundImage = (System.Drawing.Image)resources.GetObject("receipts_tab.BackgroundImage");
             this.receipts_tab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.receipts_tab.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.receipts_tab.Font = new System.Drawing.Font("Segoe UI", 13f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -1045,7 +946,7 @@ namespace RalviRen.ReceiptForms
             this.receipts_tab.UseVisualStyleBackColor = false;
             this.receipts_tab.Click += new System.EventHandler(this.receipts_tab_Click);
             this.transfers_tab.BackColor = System.Drawing.Color.White;
-            this.transfers_tab.BackgroundImage = (System.Drawing.Image)componentResourceManager.GetObject("transfers_tab.BackgroundImage");
+            this.transfers_tab.BackgroundImage = (System.Drawing.Image)resources.GetObject("transfers_tab.BackgroundImage");
             this.transfers_tab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.transfers_tab.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.transfers_tab.Font = new System.Drawing.Font("Segoe UI", 13f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -1058,7 +959,7 @@ namespace RalviRen.ReceiptForms
             this.transfers_tab.UseVisualStyleBackColor = false;
             this.transfers_tab.Click += new System.EventHandler(this.transfers_tab_Click);
             this.refunds_tab.BackColor = System.Drawing.Color.White;
-            this.refunds_tab.BackgroundImage = (System.Drawing.Image)componentResourceManager.GetObject("refunds_tab.BackgroundImage");
+            this.refunds_tab.BackgroundImage = (System.Drawing.Image)resources.GetObject("refunds_tab.BackgroundImage");
             this.refunds_tab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.refunds_tab.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.refunds_tab.Font = new System.Drawing.Font("Segoe UI", 13f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -1087,7 +988,7 @@ namespace RalviRen.ReceiptForms
             base.Controls.Add(this.receipts_tab);
             this.Font = new System.Drawing.Font("Segoe UI", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            base.Icon = (System.Drawing.Icon)componentResourceManager.GetObject("$this.Icon");
+            base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             base.Name = "ReceiptsPrintExisting";
             base.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.Manual;
